@@ -158,8 +158,7 @@ namespace AppKit
 
 	public class NSTabViewItem : NSObject
 	{
-		public NSTabViewItem (NSObject identifier) { Identifier = identifier; }
-		public NSObject Identifier { get; }
+		public NSTabViewItem (NSObject identifier) { }
 		public virtual NSImage Image { get; set; }
 		public virtual string Label { get; set; }
 		public virtual NSView View { get; set; }

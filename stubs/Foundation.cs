@@ -25,9 +25,8 @@ namespace Foundation
 	public class NSObject
 	{
 		public NSObject () { }
-		public NSObject (IntPtr handle) { Handle = handle; }
+		public NSObject (IntPtr handle) { }
 		public NSObject (NSCoder coder) { }
-		public IntPtr Handle { get; }
 		public virtual void AwakeFromNib () { }
 		// There is no run loop here, so the main thread's work runs at once.
 		public void InvokeOnMainThread (Action action) => action ();
