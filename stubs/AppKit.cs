@@ -104,6 +104,7 @@ namespace AppKit
 		public NSView (NSCoder coder) : base (coder) { }
 		public NSView (CGRect frame) { Frame = frame; }
 		public CGRect Frame { get; set; }
+		public CGRect Bounds => new CGRect (0, 0, Frame.Width, Frame.Height);
 		public NSView Superview { get; private set; }
 		public NSView[] Subviews => subviews.ToArray ();
 		public bool TranslatesAutoresizingMaskIntoConstraints { get; set; } = true;

@@ -49,6 +49,6 @@ public class DrawingTests
 		separator.Height = 2;
 		Assert.Equal ((2.0, true, true), (separator.IntrinsicContentSize.Height, separator.NeedsLayout, separator.NeedsDisplay));
 		separator.DrawRect (separator.Frame);
-		Assert.Equal (new[] { "line (10, 0) (210, 0) width 1 rgba(0.85, 0.85, 0.85, 1)" }, DrawingLog.Lines);
+		Assert.Equal (new[] { "line (0, 0) (200, 0) width 1 rgba(0.85, 0.85, 0.85, 1)" }, DrawingLog.Lines);
 	}
 }

@@ -35,7 +35,7 @@ namespace XamarinProfiler.Mac.Views
 		public override void DrawRect (CGRect dirtyRect)
 		{
 			Color.Set ();
-			NSBezierPath.StrokeLine (new CGPoint (Frame.Left, 0), new CGPoint (Frame.Right, 0));
+			NSBezierPath.StrokeLine (new CGPoint (Bounds.Left, 0), new CGPoint (Bounds.Right, 0));
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace XamarinProfiler.Mac.Views
 			Initialize();
 		}
 
-		[Export ("init:")]
+		[Export ("init")]
 		public TintedSegmentedCell()
 		{
 			Initialize();
