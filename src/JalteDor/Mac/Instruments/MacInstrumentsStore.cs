@@ -35,10 +35,10 @@ namespace JalteDor.Mac.Instruments
 		/// </summary>
 		public override List<ProfileInstrument> GetInstruments()
 		{
-			List<ProfileInstrument> l = new List<ProfileInstrument>();
-			l.Add(new MacAllocationsInstrument(Runner));
-			l.Add(new MacTimeInstrument(Runner));
-			return l;
+			List<ProfileInstrument> instruments = new List<ProfileInstrument>();
+			instruments.Add(new MacAllocationsInstrument(Runner));
+			instruments.Add(new MacTimeInstrument(Runner));
+			return instruments;
 		}
 	}
 }
